@@ -625,6 +625,33 @@ namespace was.droidcopy
             this.contentControl.Content = this.deviceConnectionUserControl;
         }
 
+        /// <summary>Refreshes the device information, and with it the battery shown, while connected.</summary>
+        /// <param name="e">The sender.</param>
+        /// <param name="args">The <see cref="System.Timers.ElapsedEventArgs"/> instance containing the event data.</param>
+        private async void PollTimer_Elapsed(object e, System.Timers.ElapsedEventArgs args)
+        {
+            if (this.androidClient == null || !this.androidClient.IsConnected)
+            {
+                return;
+            }
+
+            AndroidResponse response =
+                await this.androidClient.SendAsync(
+                    new AndroidRequest(ResourceStringLoader.LookupString(37626)), default(TimeSpan), false);
+            if (response != null && response.Status && response.responseObject is DeviceInformation deviceInformation)
+            {
+                DeviceInformationStore.DeviceInformation = deviceInformation;
+            }
+        }
+
+        /// <summary>Returns to the device connection control, tells the user and listens again.</summary>
+        private void OnDeviceConnectionLost()
+        {
+            this.ResetDeviceConnectionControl();
+            this.disconnectUserControl.ShowDialog();
+            this.deviceConnectionUserControl.StartListening();
+        }
+
         /// <summary>Lets the device connection control listen for devices again.</summary>
         /// <param name="task">The completed delay.</param>
         private void StartListening(Task task)
