@@ -152,16 +152,17 @@ namespace was.android.communication.client
                 while ((message = readConnection.Read()) != null)
                 {
                     AndroidResponse response = message as AndroidResponse;
+                    string notice = (message as AndroidRequest)?.Name;
                     TaskCompletionSource<AndroidResponse> answer;
                     if (response != null && this.pendingRequests.TryGetValue(response.Id, out answer))
                     {
                         answer.TrySetResult(response);
                     }
-                    else if ((message as AndroidRequest)?.Name == PausedNotification)
+                    else if (notice == PausedNotification)
                     {
                         this.OnDevicePausedNotificationReceived?.Invoke(this, EventArgs.Empty);
                     }
-                    else if ((message as AndroidRequest)?.Name == ResumedNotification)
+                    else if (notice == ResumedNotification)
                     {
                         this.OnDeviceResumedNotificationReceived?.Invoke(this, EventArgs.Empty);
                     }
