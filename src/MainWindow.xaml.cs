@@ -267,7 +267,7 @@ namespace was.droidcopy
             // threshold. Any other value is kept as it is.
             if (AndroidClient.HelperVersion == CapacityThresholds.mn(2))
             {
-                Task.Delay(CapacityThresholds.jj(6)).Wait();
+                await Task.Delay(CapacityThresholds.jj(6));
                 response =
                     await this.androidClient.SendAsync(
                         new AndroidRequest(ResourceStringLoader.LookupString(37593)), default(TimeSpan), false);
@@ -519,9 +519,10 @@ namespace was.droidcopy
 
             try
             {
-                // A maximized window keeps the last normal placement, so the next start does not
-                // open at full-screen size. Sizes are truncated, for example 812.6 becomes 812.
-                if (this.WindowState != WindowState.Maximized)
+                // A maximized or minimized window keeps the last normal placement, so the next start
+                // opens neither at full-screen size nor off-screen. Sizes are truncated, for example
+                // 812.6 becomes 812.
+                if (this.WindowState == WindowState.Normal)
                 {
                     // ActualWidth and ActualHeight are used because Width and Height may be unset
                     // or differ from the rendered size.
@@ -586,7 +587,7 @@ namespace was.droidcopy
         {
             // The warning is skipped while the device content is asking for a permission, or when
             // the user has opted out. The value returned by ShowDialog becomes the stored opt-out.
-            if (this.deviceContentUserControl.IsRequestingPermission || OptionsEngine.HideCompanionInBackgroundWarning)
+            if (this.deviceContentUserControl?.IsRequestingPermission == true || OptionsEngine.HideCompanionInBackgroundWarning)
             {
                 return;
             }
