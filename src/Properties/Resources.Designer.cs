@@ -34,7 +34,7 @@ namespace was.droidcopy.Properties
 		/// <summary>
 		///   Looks up a localized resource of type System.Drawing.Bitmap.
 		/// </summary>
-		internal static System.Drawing.Bitmap BitmapOne
+		internal static System.Drawing.Bitmap AndroidIcon
 		{
 			get
 			{
@@ -46,7 +46,7 @@ namespace was.droidcopy.Properties
 		/// <summary>
 		///   Looks up a localized resource of type System.Drawing.Bitmap.
 		/// </summary>
-		internal static System.Drawing.Bitmap BitmapTwo
+		internal static System.Drawing.Bitmap AndroidUsbIcon
 		{
 			get
 			{
@@ -58,7 +58,7 @@ namespace was.droidcopy.Properties
 		/// <summary>
 		///   Looks up a localized resource of type System.Drawing.Bitmap.
 		/// </summary>
-		internal static System.Drawing.Bitmap BitmapThree
+		internal static System.Drawing.Bitmap GooglePlayQRCodeImage
 		{
 			get
 			{
