@@ -108,10 +108,8 @@ namespace was.droidcopy
             // System.Timers.Timer raises Elapsed on a thread-pool thread, not on the dispatcher.
             this.pollTimer = new System.Timers.Timer(CapacityThresholds.mn(0));
             this.pollTimer.Elapsed += this.PollTimer_Elapsed;
-            // NetworkAvailabilityChanged uses NetworkAvailabilityChangedEventHandler, so this
-            // binds to the NetworkAvailabilityEventArgs overload, not the EventArgs one used for
-            // the client. Only a loss of network changes the screen.
-            System.Net.NetworkInformation.NetworkChange.NetworkAvailabilityChanged += this.Client_OnDeviceConnectionLostEvent;
+            // Only a loss of network changes the screen.
+            NetworkChange.NetworkAvailabilityChanged += this.NetworkChange_NetworkAvailabilityChanged;
 
             this.pollTimer.Start();
         }
@@ -150,7 +148,7 @@ namespace was.droidcopy
         /// </summary>
         /// <param name="e">The sender.</param>
         /// <param name="args">The <see cref="NetworkAvailabilityEventArgs" /> instance containing the event data.</param>
-        private void Client_OnDeviceConnectionLostEvent(object e, NetworkAvailabilityEventArgs args)
+        private void NetworkChange_NetworkAvailabilityChanged(object e, NetworkAvailabilityEventArgs args)
         {
             if (args.IsAvailable == false)
             {
