@@ -115,17 +115,17 @@ namespace was.droidcopy
         }
 
         /// <summary>Connection was lost to the device.</summary>
-        /// <param name="e">The sender.</param>
-        /// <param name="args">The <see cref="EventArgs"/> instance containing the event data.</param>
-        private void Client_OnDeviceConnectionLostEvent(object e, EventArgs args)
+        /// <param name="sender">The sender.</param>
+        /// <param name="e">The <see cref="EventArgs"/> instance containing the event data.</param>
+        private void Client_OnDeviceConnectionLostEvent(object sender, EventArgs e)
         {
             this.InvokeOnDispatcher(this.OnDeviceConnectionLost);
         }
 
         /// <summary>Device has been resumed.</summary>
-        /// <param name="e">The sender.</param>
-        /// <param name="args">The <see cref="EventArgs"/> instance containing the event data.</param>
-        private void Client_OnDeviceResumedNotificationReceived(object e, EventArgs args)
+        /// <param name="sender">The sender.</param>
+        /// <param name="e">The <see cref="EventArgs"/> instance containing the event data.</param>
+        private void Client_OnDeviceResumedNotificationReceived(object sender, EventArgs e)
         {
             this.InvokeOnDispatcherAsync(this.DismissCompanionInBackgroundWarning);
         }
@@ -133,9 +133,9 @@ namespace was.droidcopy
         /// <summary>
         /// Device has been paused.
         /// </summary>
-        /// <param name="e">The sender.</param>
-        /// <param name="args">The <see cref="EventArgs"/> instance containing the event data.</param>
-        private void Client_OnDevicePausedNotificationReceived(object e, EventArgs args)
+        /// <param name="sender">The sender.</param>
+        /// <param name="e">The <see cref="EventArgs"/> instance containing the event data.</param>
+        private void Client_OnDevicePausedNotificationReceived(object sender, EventArgs e)
         {
             // This blocks the thread that raised the notification, not the dispatcher. The warning
             // is then only queued, never shown synchronously.
@@ -146,11 +146,11 @@ namespace was.droidcopy
         /// <summary>
         /// Handles a change of the network availability.
         /// </summary>
-        /// <param name="e">The sender.</param>
-        /// <param name="args">The <see cref="NetworkAvailabilityEventArgs" /> instance containing the event data.</param>
-        private void NetworkChange_NetworkAvailabilityChanged(object e, NetworkAvailabilityEventArgs args)
+        /// <param name="sender">The sender.</param>
+        /// <param name="e">The <see cref="NetworkAvailabilityEventArgs" /> instance containing the event data.</param>
+        private void NetworkChange_NetworkAvailabilityChanged(object sender, NetworkAvailabilityEventArgs e)
         {
-            if (args.IsAvailable == false)
+            if (e.IsAvailable == false)
             {
                 // NetworkChange raises its events on a thread-pool thread, so the content swap has
                 // to be marshalled to the dispatcher.
@@ -161,9 +161,9 @@ namespace was.droidcopy
         /// <summary>
         /// The options client_on options close.
         /// </summary>
-        /// <param name="e">The sender.</param>
-        /// <param name="args">The <see cref="EventArgs"/> instance containing the event data.</param>
-        private void OptionsClient_onOptionsClose(object e, EventArgs args)
+        /// <param name="sender">The sender.</param>
+        /// <param name="e">The <see cref="EventArgs"/> instance containing the event data.</param>
+        private void OptionsClient_onOptionsClose(object sender, EventArgs e)
         {
             this.contentControl.Content = this.previousControl;
             this.controlBar.RestoreFeatureControls();
@@ -202,9 +202,9 @@ namespace was.droidcopy
         /// <summary>
         /// The registration client_on close registration.
         /// </summary>
-        /// <param name="e">The sender.</param>
-        /// <param name="args">The <see cref="EventArgs"/> instance containing the event data.</param>
-        private void RegistrationClient_onCloseRegistration(object e, EventArgs args)
+        /// <param name="sender">The sender.</param>
+        /// <param name="e">The <see cref="EventArgs"/> instance containing the event data.</param>
+        private void RegistrationClient_onCloseRegistration(object sender, EventArgs e)
         {
             this.contentControl.Content = this.originalContent;
             this.controlBar.ShowDeviceInformation = true;
@@ -223,9 +223,9 @@ namespace was.droidcopy
         /// <summary>
         /// The main window_ loaded.
         /// </summary>
-        /// <param name="e">The sender.</param>
-        /// <param name="args">The <see cref="RoutedEventArgs"/> instance containing the event data.</param>
-        private void MainWindow_Loaded(object e, RoutedEventArgs args)
+        /// <param name="sender">The sender.</param>
+        /// <param name="e">The <see cref="RoutedEventArgs"/> instance containing the event data.</param>
+        private void MainWindow_Loaded(object sender, RoutedEventArgs e)
         {
             // The connection control is created here, after the client exists, and becomes the
             // first content shown.
@@ -237,13 +237,13 @@ namespace was.droidcopy
         }
 
         /// <summary>Sets up the device content once a device has connected.</summary>
-        /// <param name="e">The sender.</param>
-        /// <param name="args">The <see cref="ConnectionTypeEventArgs"/> instance containing the event data.</param>
-        private async void DeviceConnectionUserControl_DeviceConnected(object e, ConnectionTypeEventArgs args)
+        /// <param name="sender">The sender.</param>
+        /// <param name="e">The <see cref="ConnectionTypeEventArgs"/> instance containing the event data.</param>
+        private async void DeviceConnectionUserControl_DeviceConnected(object sender, ConnectionTypeEventArgs e)
         {
             AndroidResponse response;
 
-            if (args.ConnectionType == ConnectionType.Wifi)
+            if (e.ConnectionType == ConnectionType.Wifi)
             {
                 response =
                     await this.androidClient.SendAsync(
@@ -291,7 +291,7 @@ namespace was.droidcopy
 
             this.deviceContentUserControl = new DeviceContentUserControl
                                                 {
-                                                    ConnectionType = args.ConnectionType,
+                                                    ConnectionType = e.ConnectionType,
                                                     ControlBar = this
                                                         .controlBar,
                                                     AndroidCommunicationsClient
@@ -359,17 +359,17 @@ namespace was.droidcopy
         }
 
         /// <summary>Devices the content user control activation requested.</summary>
-        /// <param name="e">The sender.</param>
-        /// <param name="args">The <see cref="EventArgs"/> instance containing the event data.</param>
-        private void DeviceContentUserControlOnActivationRequested(object e, EventArgs args)
+        /// <param name="sender">The sender.</param>
+        /// <param name="e">The <see cref="EventArgs"/> instance containing the event data.</param>
+        private void DeviceContentUserControlOnActivationRequested(object sender, EventArgs e)
         {
             this.ShowUserRegistrationDialog();
         }
 
         /// <summary>Devices the content user control on device disconnect clicked.</summary>
-        /// <param name="e">The sender.</param>
-        /// <param name="args">The <see cref="EventArgs"/> instance containing the event data.</param>
-        private void DeviceContentUserControlOnDeviceDisconnectClicked(object e, EventArgs args)
+        /// <param name="sender">The sender.</param>
+        /// <param name="e">The <see cref="EventArgs"/> instance containing the event data.</param>
+        private void DeviceContentUserControlOnDeviceDisconnectClicked(object sender, EventArgs e)
         {
             this.InvokeOnDispatcher(this.contentControl.Dispatcher, this.ResetDeviceConnectionControl);
             // The delay gives the reset time to take effect. The continuation runs on a
@@ -380,9 +380,9 @@ namespace was.droidcopy
         /// <summary>
         /// The options button_ click.
         /// </summary>
-        /// <param name="e">The sender.</param>
-        /// <param name="args">The <see cref="EventArgs"/> instance containing the event data.</param>
-        private void ControlBarOnOptionsClicked(object e, EventArgs args)
+        /// <param name="sender">The sender.</param>
+        /// <param name="e">The <see cref="EventArgs"/> instance containing the event data.</param>
+        private void ControlBarOnOptionsClicked(object sender, EventArgs e)
         {
             UserControl oldContent = this.contentControl.Content as UserControl;
 
@@ -405,9 +405,9 @@ namespace was.droidcopy
         /// <summary>
         /// The activate button_ click.
         /// </summary>
-        /// <param name="e">The sender.</param>
-        /// <param name="args">The <see cref="EventArgs"/> instance containing the event data.</param>
-        private void ControlBarOnActivateClicked(object e, EventArgs args)
+        /// <param name="sender">The sender.</param>
+        /// <param name="e">The <see cref="EventArgs"/> instance containing the event data.</param>
+        private void ControlBarOnActivateClicked(object sender, EventArgs e)
         {
             // The content is remembered only when the registration is not already showing, so the
             // registration screen is never stored as the content to return to.
@@ -470,9 +470,9 @@ namespace was.droidcopy
         }
 
         /// <summary>Disconnects from the device and cleans up when the application shuts down.</summary>
-        /// <param name="e">The sender.</param>
-        /// <param name="args">The <see cref="EventArgs"/> instance containing the event data.</param>
-        private void MainWindow_ShutdownStarted(object e, EventArgs args)
+        /// <param name="sender">The sender.</param>
+        /// <param name="e">The <see cref="EventArgs"/> instance containing the event data.</param>
+        private void MainWindow_ShutdownStarted(object sender, EventArgs e)
         {
             Logging.AddLogItem(ResourceStringLoader.LookupString(37282), false);
 
@@ -504,9 +504,9 @@ namespace was.droidcopy
         }
 
         /// <summary>Stores the window placement when the window closes.</summary>
-        /// <param name="e">The sender.</param>
-        /// <param name="args">The <see cref="CancelEventArgs"/> instance containing the event data.</param>
-        private void MainWindow_Closing(object e, CancelEventArgs args)
+        /// <param name="sender">The sender.</param>
+        /// <param name="e">The <see cref="CancelEventArgs"/> instance containing the event data.</param>
+        private void MainWindow_Closing(object sender, CancelEventArgs e)
         {
             this.deviceContentUserControl?.Closing();
 
@@ -625,9 +625,9 @@ namespace was.droidcopy
         }
 
         /// <summary>Refreshes the device information, and with it the battery shown, while connected.</summary>
-        /// <param name="e">The sender.</param>
-        /// <param name="args">The <see cref="System.Timers.ElapsedEventArgs"/> instance containing the event data.</param>
-        private async void PollTimer_Elapsed(object e, System.Timers.ElapsedEventArgs args)
+        /// <param name="sender">The sender.</param>
+        /// <param name="e">The <see cref="System.Timers.ElapsedEventArgs"/> instance containing the event data.</param>
+        private async void PollTimer_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
         {
             if (this.androidClient == null || !this.androidClient.IsConnected)
             {
