@@ -154,7 +154,7 @@ namespace was.droidcopy
             {
                 // NetworkChange raises its events on a thread-pool thread, so the content swap has
                 // to be marshalled to the dispatcher.
-                this.Dispatcher.Invoke(new Action(this.ShowDeviceConnectionControl));
+                this.Dispatcher.Invoke(this.ShowDeviceConnectionControl);
             }
         }
 
@@ -434,9 +434,8 @@ namespace was.droidcopy
                 this.registrationClient.OnCloseRegistration += this.RegistrationClient_onCloseRegistration;
             }
 
-            object currentContent = this.contentControl.Content;
             // Requesting registration while it is showing closes it instead, as a toggle.
-            if (currentContent == this.registrationClient)
+            if (this.contentControl.Content == this.registrationClient)
             {
                 this.RegistrationClient_onCloseRegistration(this, null);
             }

@@ -14,13 +14,11 @@ namespace was.droidcopy.DeviceContent
 
             if( value is string svalue )
             {
-                var sbattperc = svalue as string;
-
-                if( !string.IsNullOrEmpty( sbattperc ) )
+                if( !string.IsNullOrEmpty( svalue ) )
                 {
                     // Only " %" with its leading space is removed, so "85%" fails to parse and no
                     // image is shown.
-                    var battperc = sbattperc.Replace( " %", "" );
+                    var battperc = svalue.Replace( " %", "" );
 
                     if( int.TryParse( battperc, out var iperc ) )
                     {
