@@ -22,8 +22,8 @@ namespace was.droidcopy
 
             try
             {
-                System.Reflection.Assembly a = System.Reflection.Assembly.GetExecutingAssembly();
-                was.core.ApplicationInfo.Version = string.Format("{0}.{1}", a.GetName().Version.Major, a.GetName().Version.Minor);
+                System.Reflection.Assembly assembly = System.Reflection.Assembly.GetExecutingAssembly();
+                was.core.ApplicationInfo.Version = string.Format("{0}.{1}", assembly.GetName().Version.Major, assembly.GetName().Version.Minor);
             }
             catch (Exception)
             {
